@@ -1,0 +1,10 @@
+namespace MIRIVO.Cross.SmartCamera
+{
+    public enum EffectStrength
+    {
+        Off,
+        Low,
+        Medium,
+        High
+    }
+}
