@@ -85,7 +85,7 @@ namespace MIRIVO.Cross.SmartCamera
             value.BCMode.Mode = 7;
             Assert.Equal(7u, value.IfCaps.ApiVer);
 
-            var setting = new IpuCameraStructure.BCSetting { mode = 1, RepalceImage = new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 } };
+            var setting = new IpuCameraStructure.BCSetting { mode = 1, ReplaceImage = new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 } };
             var bytes = ToBytes(setting);
             Assert.Equal(12, bytes.Length);
             Assert.Equal(new byte[] { 1, 0, 0, 0, 1, 2, 3, 4, 5, 6, 7, 8 }, bytes);

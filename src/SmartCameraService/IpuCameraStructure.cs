@@ -123,7 +123,7 @@ namespace MIRIVO.Cross.SmartCamera
         {
             public uint mode;
             [MarshalAs(UnmanagedType.ByValArray, SizeConst = 8)]
-            public byte[] RepalceImage;
+            public byte[] ReplaceImage;
         }
 
         [StructLayout(LayoutKind.Sequential, Pack = 8)]
