@@ -58,7 +58,7 @@ namespace MIRIVO.Cross.SmartCamera
         }
         #endregion enum
 
-        #region structseazz
+        #region structs
 
         public struct IntfCaps
         {
