@@ -79,10 +79,10 @@ namespace MIRIVO.Cross.SmartCamera
         [StructLayout(LayoutKind.Sequential, Pack = 4)]
         public struct IoReserved
         {
-            public Int64 Reservedona;
-            public Int64 Reservedonb;
-            public Int64 Reservedonc;
-            public Int64 Reservedond;
+            public Int64 Reserved0;
+            public Int64 Reserved1;
+            public Int64 Reserved2;
+            public Int64 Reserved3;
         }
 
         [StructLayout(LayoutKind.Explicit, Pack = 8)]
