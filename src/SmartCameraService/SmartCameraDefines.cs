@@ -1,5 +1,3 @@
-using System.Collections.Concurrent;
-
 namespace MIRIVO.Cross.SmartCamera
 {
     public enum CameraFeatures
